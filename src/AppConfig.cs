@@ -23,6 +23,12 @@ public class AppConfig
     public static int MaxLevel = 900500;
 
     /// <summary>
+    /// The game's database; the environment variable SQL_CONNECTION overrides it.
+    /// </summary>
+    public string SQLConnection = System.Environment.GetEnvironmentVariable("SQL_CONNECTION")
+        ?? "Server=localhost;Database=companion;User ID=companion;Password=companion";
+
+    /// <summary>
     /// Returns the index of the first entry greater than EP, so EP 100 gives 3 (92 &lt;= 100 &lt;
     /// 170). EP at or past the last entry returns 0.
     /// </summary>

@@ -22,7 +22,7 @@ public class TwitchMobileManager : MonoBehaviour
     public GameObject Btn_Unlink;
 
     public GameObject Menu_Avatar;
-    public Battleobject AvatarReal;
+    public Avatar AvatarReal;
 
     public string RequestLinkID = "";
     public string LinkID = "";
