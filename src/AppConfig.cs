@@ -23,6 +23,12 @@ public class AppConfig
     public static int MaxLevel = 900500;
 
     /// <summary>
+    /// The game's relay that chat commands go to; RELAY_HOST and RELAY_PORT override them.
+    /// </summary>
+    public string RelayHost = System.Environment.GetEnvironmentVariable("RELAY_HOST") ?? "game-relay.example";
+    public int RelayPort = int.Parse(System.Environment.GetEnvironmentVariable("RELAY_PORT") ?? "15101");
+
+    /// <summary>
     /// The game's database; the environment variable SQL_CONNECTION overrides it.
     /// </summary>
     public string SQLConnection = System.Environment.GetEnvironmentVariable("SQL_CONNECTION")

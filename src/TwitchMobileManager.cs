@@ -180,7 +180,7 @@ public class TwitchMobileManager : MonoBehaviour
         // Creates a new client when there is none or its socket is closed. The host and port given
         // here become the default remote, so Send needs no endpoint.
         if(udpClient == null || udpClient.Client == null || !udpClient.Client.Connected)
-            udpClient = new UdpClient("game-relay.example", 15101);
+            udpClient = new UdpClient(AppConfig.Get.RelayHost, AppConfig.Get.RelayPort);
 
         // The name is prefixed with no separator. ASCII encoding turns non-ASCII characters into
         // '?'.
@@ -199,7 +199,7 @@ public class TwitchMobileManager : MonoBehaviour
     public void SayLinked(string msg)
     {
         if (udpClient == null || udpClient.Client == null || !udpClient.Client.Connected)
-            udpClient = new UdpClient("game-relay.example", 15101);
+            udpClient = new UdpClient(AppConfig.Get.RelayHost, AppConfig.Get.RelayPort);
 
         // Linked messages are hash|command, so the hash identifies the user instead of the name.
         var sendBytes = System.Text.Encoding.ASCII.GetBytes(LinkID+"|"+msg);
@@ -216,7 +216,7 @@ public class TwitchMobileManager : MonoBehaviour
     public void SayLinkedItemInfo(string msg)
     {
         if (udpClient == null || udpClient.Client == null || !udpClient.Client.Connected)
-            udpClient = new UdpClient("game-relay.example", 15101);
+            udpClient = new UdpClient(AppConfig.Get.RelayHost, AppConfig.Get.RelayPort);
 
         // Same format as SayLinked, with IsItemName appended after a space.
         var sendBytes = System.Text.Encoding.ASCII.GetBytes(LinkID + "|" + msg + " " + IsItemName);

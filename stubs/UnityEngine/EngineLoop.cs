@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: the scene, its messages and its frame loop. The host builds the
-// scene, then calls RunFrame for each frame; Clear unloads the scene.
+// scene, then calls RunFrame for each frame, finds objects from GetRootGameObjects, and unloads the
+// scene with Clear.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,6 +36,12 @@ namespace UnityEngine.SceneManagement
             Object[] doomed = pendingDestroy.ToArray();
             pendingDestroy.Clear();
             foreach (Object obj in doomed) DestroyNow(obj);
+        }
+
+        /// <summary>The live objects that have no parent, in the order they came into the scene.</summary>
+        public static GameObject[] GetRootGameObjects()
+        {
+            return objects.FindAll(go => go.transform.parent is null).ToArray();
         }
 
         /// <summary>Unloads the scene: every live object is gone, without messages.</summary>
