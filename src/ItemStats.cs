@@ -115,9 +115,9 @@ public class ItemStats : MonoBehaviour
         }
         if (ButtonAusziehen != null)
         {
-            // Bow, Wand and Weapon_L share the left-weapon slot, and Shield and Weapon_R share the
-            // right one. Exactly one of the equip and unequip buttons shows, depending on whether
-            // this item is the one in the slot.
+            // Bow, Shield and Weapon_L are checked against the left-weapon slot, and Wand and
+            // Weapon_R against the right one. Exactly one of the equip and unequip buttons shows,
+            // depending on whether this item is the one in the slot.
             switch (ShopAddOn.ItemList[isi.ItemID].equipType)
             {
                 // Belt and Pet leave both equip buttons hidden.
@@ -150,16 +150,16 @@ public class ItemStats : MonoBehaviour
                     ButtonAnziehen.SetActive(LoadAvatar.Get.Equip_HeadTop != isi.ItemID);
                     break;
                 case ShopAddOn.EquipType.Shield:
-                    ButtonAusziehen.SetActive(LoadAvatar.Get.Equip_RWeapon == isi.ItemID);
-                    ButtonAnziehen.SetActive(LoadAvatar.Get.Equip_RWeapon != isi.ItemID);
+                    ButtonAusziehen.SetActive(LoadAvatar.Get.Equip_LWeapon == isi.ItemID);
+                    ButtonAnziehen.SetActive(LoadAvatar.Get.Equip_LWeapon != isi.ItemID);
                     break;
                 case ShopAddOn.EquipType.Shoes:
                     ButtonAusziehen.SetActive(LoadAvatar.Get.Equip_Shoes == isi.ItemID);
                     ButtonAnziehen.SetActive(LoadAvatar.Get.Equip_Shoes != isi.ItemID);
                     break;
                 case ShopAddOn.EquipType.Wand:
-                    ButtonAusziehen.SetActive(LoadAvatar.Get.Equip_LWeapon == isi.ItemID);
-                    ButtonAnziehen.SetActive(LoadAvatar.Get.Equip_LWeapon != isi.ItemID);
+                    ButtonAusziehen.SetActive(LoadAvatar.Get.Equip_RWeapon == isi.ItemID);
+                    ButtonAnziehen.SetActive(LoadAvatar.Get.Equip_RWeapon != isi.ItemID);
                     break;
                 case ShopAddOn.EquipType.Weapon_L:
                     ButtonAusziehen.SetActive(LoadAvatar.Get.Equip_LWeapon == isi.ItemID);

@@ -53,10 +53,10 @@ public class ExampleTests : IDisposable
     }
 
     /// <summary>Saves a player's record, then opens the avatar screen as that player.</summary>
-    Scene AvatarScreen()
+    Scene AvatarScreen(int leftHand = 45, int rightHand = 33)
     {
         ClientUser user = new ClientUser { display_name = "p" + Guid.NewGuid().ToString("N").Substring(0, 12), GameEXP = 100,
-            GameGold = 250, GamePoints = 40, Gender = "Female", SkinColor = "Brown", Equip_LWeapon = 45, Equip_RWeapon = 33,
+            GameGold = 250, GamePoints = 40, Gender = "Female", SkinColor = "Brown", Equip_LWeapon = leftHand, Equip_RWeapon = rightHand,
             Equip_Armor = 3, Equip_HeadTop = 12, Equip_Patreon = 55, ItemIDList = "'33|3'45|1'3|2'12|1'55|4'" };
         user.Save();
         Scene scene = Build();
@@ -214,6 +214,22 @@ public class ExampleTests : IDisposable
         scene.Run("click Btn_Shop Do");
         scene.Run("click ItemSlot(Clone)#3 ShowItem");
         Assert.Equal(("dagger01_blue", "1", "117"), (item.ItemName.text, item.ItemLevel.text, item.ButtonUpgradeGeld.text));
+        Assert.True(item.ButtonAnziehen.activeSelf && !item.ButtonAusziehen.activeSelf);
+    }
+
+    [Fact]
+    public void WornShieldAndWandShowUnequipAndAnUnwornShieldEquip()
+    {
+        Scene scene = AvatarScreen(28, 21);
+        scene.Run("click Slot_LHand ShowItem");
+        ItemStats item = Get<ItemStats>(scene, "ItemWindow");
+        Assert.True(item.ButtonAusziehen.activeSelf && !item.ButtonAnziehen.activeSelf);
+        scene.Run("click Slot_RHand ShowItem");
+        Assert.True(item.ButtonAusziehen.activeSelf && !item.ButtonAnziehen.activeSelf);
+
+        scene.Run("click Btn_Inventory Do");
+        scene.Run("click ItemSlot(Clone)#2 ShowItem");
+        Assert.Equal("shield03", item.ItemName.text);
         Assert.True(item.ButtonAnziehen.activeSelf && !item.ButtonAusziehen.activeSelf);
     }
 
