@@ -148,7 +148,7 @@ namespace UnityEngine.SceneManagement
         /// Copies the hierarchy with its components and their fields; references into the hierarchy
         /// go to the copies, lists and arrays are copied. The copy goes live and wakes when active.
         /// </summary>
-        internal static T Clone<T>(T original, Transform parent) where T : Object
+        internal static T Clone<T>(T original, Transform parent, Vector3? position = null, Quaternion? rotation = null) where T : Object
         {
             GameObject source = GameObjectOf(original);
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
@@ -158,8 +158,8 @@ namespace UnityEngine.SceneManagement
             copy.name = source.name + "(Clone)";
             if (parent is null)
             {
-                copy.transform.position = source.transform.position;
-                copy.transform.rotation = source.transform.rotation;
+                copy.transform.position = position ?? source.transform.position;
+                copy.transform.rotation = rotation ?? source.transform.rotation;
             }
             else copy.transform.SetParent(parent, false);
             SetLive(copy, true);

@@ -20,11 +20,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            T copy = EngineLoop.Clone(original, null);
-            Transform root = EngineLoop.GameObjectOf(copy).transform;
-            root.position = position;
-            root.rotation = rotation;
-            return copy;
+            return EngineLoop.Clone(original, null, position, rotation);
         }
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object
