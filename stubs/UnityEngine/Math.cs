@@ -89,8 +89,8 @@ namespace UnityEngine
         public static Quaternion LookRotation(Vector3 forward)
         {
             Vector3 f = forward.normalized;
-            Vector3 r = Vector3.Cross(Vector3.up, f).normalized;
             if (f.magnitude == 0) return identity;
+            Vector3 r = Vector3.Cross(Vector3.up, f).normalized;
             if (r.magnitude == 0) r = Vector3.right;
             Vector3 u = Vector3.Cross(f, r);
             float trace = r.x + u.y + f.z;
