@@ -36,7 +36,7 @@ public class AppConfig
 
     /// <summary>
     /// Returns the index of the first entry greater than EP, so EP 100 gives 3 (92 &lt;= 100 &lt;
-    /// 170). EP at or past the last entry returns 0.
+    /// 170). EP at or past the last entry returns the table's length, the level past its end.
     /// </summary>
     public int GetLevelFromEPTable(int EP)
     {
@@ -47,17 +47,17 @@ public class AppConfig
                 return iPos;
             }
         }
-        return 0;
+        return EPTable.Length;
     }
 
     /// <summary>
     /// Two lines: EP gained within the current level over that level's span. EP 100 gives 8
-    /// (100-92) and 78 (170-92).
+    /// (100-92) and 78 (170-92). Below the table or past its end it shows the first or last span.
     /// </summary>
     public string GetnextLevelEP(int EP)
     {
-        int nextlevel = GetLevelFromEPTable(EP);
-        int currlevel = GetLevelFromEPTable(EP)-1;
+        int nextlevel = Mathf.Clamp(GetLevelFromEPTable(EP), 1, EPTable.Length - 1);
+        int currlevel = nextlevel-1;
 
         return (EP - EPTable[currlevel]) + "\r\n" + "----------" + "\r\n" + (EPTable[nextlevel] - EPTable[currlevel]);
     }

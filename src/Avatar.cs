@@ -81,6 +81,7 @@ public class Avatar : Battleobject
         // AtkSpd keeps the attack speed as it was at start; later SetStats calls change
         // AttackSpeed but never this copy.
         AtkSpd = AttackSpeed;
+        FirstRun = false;
         // End Avatar Stats Load
 
         AvatarStats.Get.Health.text = Convert.ToString(CurHealth);
@@ -183,8 +184,10 @@ public class Avatar : Battleobject
         this.ClientName = getName;
         this.Level = AppConfig.Get.GetLevelFromEPTable(EP);
 
-        // Reset first, then set again by any equipped weapon with physical damage.
+        // Reset first, then set again by any equipped weapon with physical damage or animation.
         this.PhysicalAtack = false;
+        LAni = "";
+        RAni = "";
 
         this.AEquip_LWeapon = Equip_LWeapon; 
         this.AEquip_RWeapon = Equip_RWeapon;
@@ -194,12 +197,18 @@ public class Avatar : Battleobject
         this.AEquip_Shoes = Equip_Shoes;
         this.AEquip_Back = Equip_Back;
         this.AEquip_Patreon = Equip_Patreon;
-        // Stats are zeroed so repeated calls do not stack. The Registered skill lists are never
-        // cleared here, so calling SetStats twice registers every item skill twice.
-        Damage = 0;
-        Health = 0;
+        // Stats and the skill lists are reset so repeated calls do not stack: stats to zero before
+        // Start adds its base bonuses, to those bonuses once it has.
+        RegisterdSkills_Passive.Clear();
+        RegisterdSkills_PassiveStats.Clear();
+        RegisterdSkills_AttackPassive.Clear();
+        RegisterdSkills_AttackSelf.Clear();
+        RegisterdSkills_AttackPassiveAlly.Clear();
+        RegisterdSkills_AttackedSelf.Clear();
+        Damage = FirstRun ? 0 : 4;
+        Health = FirstRun ? 0 : 75;
         Armor = 0;
-        AttackSpeed = 0f;
+        AttackSpeed = FirstRun ? 0f : 1.5f;
         MArmor = 0;
         MDamage = 0;
 
@@ -231,8 +240,7 @@ public class Avatar : Battleobject
             addMdmg += GetEndItemValue(ShopAddOn.ItemList[Equip_LWeapon].MDmg, ItemLevel);
             addMArmor += GetEndItemValue(ShopAddOn.ItemList[Equip_LWeapon].MArmor, ItemLevel);
 
-            // Left-hand animation is taken from the item; it is cleared only when a bow is in the
-            // right hand.
+            // Left-hand animation is taken from the item; a bow in the right hand clears it.
             LAni = ShopAddOn.ItemList[Equip_LWeapon].AniName;
 
             // Each item skill is cloned so every avatar gets its own cooldown counter. Skill types

@@ -92,7 +92,7 @@ public class Battleobject : MonoBehaviour
         // Looks up a nested child by path; returns null when the hierarchy lacks it. A subclass
         // declaring its own Start hides this one, as Avatar does, so BuffBar is then never found
         // here.
-        BuffBar = this.transform.Find("BuffBar\\Canvas\\BuffBar");
+        BuffBar = this.transform.Find("BuffBar/Canvas/BuffBar");
     }
 
     void Update()

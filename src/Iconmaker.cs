@@ -42,8 +42,10 @@ public class IconMaker : MonoBehaviour
             texture.ReadPixels(new Rect(0, 0, sqr, sqr), 0, 0);
             RenderTexture.active = null;
             gameObject.GetComponent<Camera>().targetTexture = null;
+            Destroy(renderTexture);
 
             byte[] bytes = texture.EncodeToPNG();
+            Destroy(texture);
             File.WriteAllBytes(SavePath + "\\" + ImageSuffix + ".png", bytes);
         }
     }

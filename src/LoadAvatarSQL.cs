@@ -34,6 +34,7 @@ public partial class LoadAvatar
         int level = AppConfig.Get.GetLevelFromEPTable(GameEXP);
         AvatarLevel.text = level.ToString();
         AvatarExp.text = AppConfig.Get.GetnextLevelEP(GameEXP);
-        ExpBar.fillAmount = (GameEXP - AppConfig.EPTable[level - 1]) / (float)(AppConfig.EPTable[level] - AppConfig.EPTable[level - 1]);
+        int span = Mathf.Clamp(level, 1, AppConfig.EPTable.Length - 1);
+        ExpBar.fillAmount = (GameEXP - AppConfig.EPTable[span - 1]) / (float)(AppConfig.EPTable[span] - AppConfig.EPTable[span - 1]);
     }
 }

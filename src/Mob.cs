@@ -60,7 +60,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 1, 3 },
             MaxSpawn = 4,
             SpawnChance = 50,
-            cloneObj = Resources.Load<GameObject>("mobs\\Female Gorgon 02 Black")
+            cloneObj = Resources.Load<GameObject>("mobs/Female Gorgon 02 Black")
         },
         new MobDefinition
         {
@@ -75,7 +75,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 5, 12 },
             MaxSpawn = 4,
             SpawnChance = 50,
-            cloneObj = Resources.Load<GameObject>("mobs\\Feuerwicht")
+            cloneObj = Resources.Load<GameObject>("mobs/Feuerwicht")
         },
         new MobDefinition
         {
@@ -90,7 +90,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 11, 22 },
             MaxSpawn = 2,
             SpawnChance = 20,
-            cloneObj = Resources.Load<GameObject>("mobs\\Erd Cubin")
+            cloneObj = Resources.Load<GameObject>("mobs/Erd Cubin")
         },
         new MobDefinition
         {
@@ -105,7 +105,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 1, 1 },
             MaxSpawn = 2,
             SpawnChance = 0,
-            cloneObj = Resources.Load<GameObject>("mobs\\EasterEvent")
+            cloneObj = Resources.Load<GameObject>("mobs/EasterEvent")
         },
         new MobDefinition
         {
@@ -120,7 +120,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 5, 10 },
             MaxSpawn = 2,
             SpawnChance = 20,
-            cloneObj = Resources.Load<GameObject>("mobs\\Kristal Cubin")
+            cloneObj = Resources.Load<GameObject>("mobs/Kristal Cubin")
         },
         new MobDefinition
         {
@@ -135,7 +135,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 1, 1 },
             MaxSpawn = 7,
             SpawnChance = 20,
-            cloneObj = Resources.Load<GameObject>("mobs\\Para Cubin")
+            cloneObj = Resources.Load<GameObject>("mobs/Para Cubin")
         },
         new MobDefinition
         {
@@ -150,7 +150,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 6, 12 },
             MaxSpawn = 2,
             SpawnChance = 25,
-            cloneObj = Resources.Load<GameObject>("mobs\\Todesgeisel")
+            cloneObj = Resources.Load<GameObject>("mobs/Todesgeisel")
         },
         new MobDefinition
         {
@@ -165,7 +165,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 7, 13 },
             MaxSpawn = 2,
             SpawnChance = 25,
-            cloneObj = Resources.Load<GameObject>("mobs\\Lichtgeisel")
+            cloneObj = Resources.Load<GameObject>("mobs/Lichtgeisel")
         },
         new MobDefinition
         {
@@ -180,7 +180,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 8, 14 },
             MaxSpawn = 2,
             SpawnChance = 25,
-            cloneObj = Resources.Load<GameObject>("mobs\\Blutgeisel")
+            cloneObj = Resources.Load<GameObject>("mobs/Blutgeisel")
         },
         new MobDefinition
         {
@@ -195,7 +195,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 1, 3 },
             MaxSpawn = 6,
             SpawnChance = 5,
-            cloneObj = Resources.Load<GameObject>("mobs\\Zombie")
+            cloneObj = Resources.Load<GameObject>("mobs/Zombie")
         },
         new MobDefinition
         {
@@ -209,7 +209,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 1, 1 },
             MaxSpawn = 2,
             SpawnChance = 0,
-            cloneObj = Resources.Load<GameObject>("mobs\\StreamerEvent")
+            cloneObj = Resources.Load<GameObject>("mobs/StreamerEvent")
         },
         new MobDefinition
         {
@@ -223,7 +223,7 @@ public class Mob : MonoBehaviour
             GoldDrop = new int[] { 1, 1 },
             MaxSpawn = 1,
             SpawnChance = 0,
-            cloneObj = Resources.Load<GameObject>("mobs\\Halloween")
+            cloneObj = Resources.Load<GameObject>("mobs/Halloween")
         },
         new MobDefinition
         {
@@ -238,7 +238,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 40, 65 },
             MaxSpawn = 3,
             SpawnChance = 20,
-            cloneObj = Resources.Load<GameObject>("mobs\\Crawler")
+            cloneObj = Resources.Load<GameObject>("mobs/Crawler")
         },
     };
     /// <summary>
@@ -264,7 +264,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 400, 450 },
             MaxSpawn = 1,
             SpawnChance = 1,
-            cloneObj = Resources.Load<GameObject>("mobs\\SkelettKienig")
+            cloneObj = Resources.Load<GameObject>("mobs/SkelettKienig")
         },
         // Zombie Lord
         new MobDefinition
@@ -280,7 +280,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 600, 750 },
             MaxSpawn = 1,
             SpawnChance = 1,
-            cloneObj = Resources.Load<GameObject>("mobs\\ZombieLord")
+            cloneObj = Resources.Load<GameObject>("mobs/ZombieLord")
         },
         // Anubis from Egypt
         new MobDefinition
@@ -296,7 +296,7 @@ public class Mob : MonoBehaviour
             EXPReward = new int[] { 750, 850 },
             MaxSpawn = 1,
             SpawnChance = 1,
-            cloneObj = Resources.Load<GameObject>("mobs\\Anubis")
+            cloneObj = Resources.Load<GameObject>("mobs/Anubis")
         }
     };
 }

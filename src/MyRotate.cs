@@ -12,7 +12,7 @@ public class MyRotate : MonoBehaviour
     void Update()
     {
         // Turns one degree per frame, so spin speed follows frame rate.
-        this.transform.Rotate(this.transform.forward, 1f);    
+        this.transform.Rotate(Vector3.forward, 1f);    
     }
     
 }

@@ -26,6 +26,7 @@ public class Pets : MonoBehaviour
     {
         ani = GetComponent<Animator>();
         animation = GetComponent<Animation>();
+        LastMovePos = transform.position;
     }
 
     public void SetAvarat(Transform getAvatar)

@@ -53,9 +53,9 @@ public class ExampleTests : IDisposable
     }
 
     /// <summary>Saves a player's record, then opens the avatar screen as that player.</summary>
-    Scene AvatarScreen(int leftHand = 45, int rightHand = 33)
+    Scene AvatarScreen(int leftHand = 45, int rightHand = 33, int exp = 100)
     {
-        ClientUser user = new ClientUser { display_name = "p" + Guid.NewGuid().ToString("N").Substring(0, 12), GameEXP = 100,
+        ClientUser user = new ClientUser { display_name = "p" + Guid.NewGuid().ToString("N").Substring(0, 12), GameEXP = exp,
             GameGold = 250, GamePoints = 40, Gender = "Female", SkinColor = "Brown", Equip_LWeapon = leftHand, Equip_RWeapon = rightHand,
             Equip_Armor = 3, Equip_HeadTop = 12, Equip_Patreon = 55, ItemIDList = "'33|3'45|1'3|2'12|1'55|4'" };
         user.Save();
@@ -158,6 +158,19 @@ public class ExampleTests : IDisposable
         Assert.Equal(2, avatar.RegisterdSkills_AttackPassive[0].SkillID);
         Assert.Equal(10, avatar.RegisterdSkills_AttackedSelf[0].SkillID);
         Assert.Empty(avatar.RegisterdSkills_AttackSelf);
+
+        // Rebuilt after Start: the same totals and each skill once.
+        avatar.SetStats(avatar.loadAvatar, 100, 45, 33, 3, 12, 0, 0, 0, 55);
+        Assert.Equal(new[] { "124", "18", "23", "6", "4" }, Array.ConvertAll(stats, name => Get<Text>(scene, name).text));
+        Assert.Equal(1.65f, float.Parse(Get<Text>(scene, "Speed").text), 4);
+        Assert.Single(avatar.RegisterdSkills_Passive);
+        Assert.Single(avatar.RegisterdSkills_AttackPassive);
+
+        // Past the level table's end: the level after its last, a full bar, and the avatar spawns.
+        scene = AvatarScreen(exp: 900500);
+        Assert.Equal("22", Get<TextMeshProUGUI>(scene, "AvatarLevel").text);
+        Assert.Equal(1, Get<Image>(scene, "ExpBar").fillAmount);
+        Assert.Equal("428", Get<Text>(scene, "Health").text);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -43,7 +44,26 @@ public class GameRulesTests
     {
         Assert.Equal(3, AppConfig.Get.GetLevelFromEPTable(100));
         Assert.Equal("8\r\n----------\r\n78", AppConfig.Get.GetnextLevelEP(100));
-        Assert.Equal(0, AppConfig.Get.GetLevelFromEPTable(900500));
+        Assert.Equal(22, AppConfig.Get.GetLevelFromEPTable(900500));
+        Assert.Equal("243690\r\n----------\r\n243690", AppConfig.Get.GetnextLevelEP(900500));
+        Assert.Equal("-5\r\n----------\r\n50", AppConfig.Get.GetnextLevelEP(-5));
+    }
+
+    [Fact]
+    public void FighterFindsItsNestedBuffBar()
+    {
+        EngineLoop.Clear();
+        GameObject fighter = new GameObject("Fighter");
+        Battleobject battle = fighter.AddComponent<Battleobject>();
+        Transform parent = fighter.transform;
+        foreach (string name in new[] { "BuffBar", "Canvas", "BuffBar" })
+        {
+            GameObject child = new GameObject(name);
+            child.transform.parent = parent;
+            parent = child.transform;
+        }
+        EngineLoop.RunFrame(0.1f);
+        Assert.Equal(parent, battle.BuffBar);
     }
 
     [Fact]

@@ -144,6 +144,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public static int Max(int a, int b) { return Math.Max(a, b); }
+        public static int Clamp(int value, int min, int max) { return Math.Clamp(value, min, max); }
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
     }
 
