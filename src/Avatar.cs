@@ -21,7 +21,7 @@ public class Avatar : Battleobject
     /// </summary>
     int Level;
 
-    private GameObject LsatPickItem;
+    private GameObject LastPickItem;
 
     public int AEquip_LWeapon;
     public int AEquip_RWeapon;
@@ -166,7 +166,7 @@ public class Avatar : Battleobject
         // Every pet spawns at the same fixed world position before being told which transform to
         // follow.
         getpet.transform.position = new Vector3(-15, -8, 0);
-        getpet.GetComponent<Pets>().SetAvarat(this.transform);
+        getpet.GetComponent<Pets>().SetAvatar(this.transform);
     }
 
     /// <summary>

@@ -156,5 +156,5 @@ public partial class ClientUser
         GamePoints = GamePoints + 10;
     }
 
-    private GameObject SpawnedAwatar;
+    private GameObject SpawnedAvatar;
 }

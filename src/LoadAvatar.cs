@@ -11,7 +11,7 @@ public partial class LoadAvatar : MonoBehaviour
     public string Gender = "Male";
     public int GameEXP = 0;
     public string ItemIDList = "";
-    GameObject SpawnedAwatar;
+    GameObject SpawnedAvatar;
     Avatar LoadedAvatar;
     float UpdateInterval = 0f;
 
@@ -66,7 +66,7 @@ public partial class LoadAvatar : MonoBehaviour
         AvatarName.text = display_name;
 
         LoadSQLData();
-        GameObject OldAvatar = SpawnedAwatar;
+        GameObject OldAvatar = SpawnedAvatar;
         // On the first spawn there is no earlier avatar to remove. On later spawns the old one is
         // destroyed before the new one is built.
         if (!firstRun)
@@ -197,8 +197,8 @@ public partial class LoadAvatar : MonoBehaviour
 
         LoadedAvatar.SetStats(this,GameEXP, Equip_LWeapon,Equip_RWeapon,Equip_Armor,Equip_HeadTop,Equip_HeadFront,Equip_Shoes,Equip_Back,Equip_Patreon, display_name);
 
-        SpawnedAwatar = amodel;
-        SpawnedAwatar.transform.position = new Vector3(0, 0, 0);
+        SpawnedAvatar = amodel;
+        SpawnedAvatar.transform.position = new Vector3(0, 0, 0);
 
 
     }

@@ -29,7 +29,7 @@ public class Pets : MonoBehaviour
         LastMovePos = transform.position;
     }
 
-    public void SetAvarat(Transform getAvatar)
+    public void SetAvatar(Transform getAvatar)
     {
         avatar = getAvatar;
     }
