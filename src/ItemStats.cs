@@ -179,13 +179,13 @@ public class ItemStats : MonoBehaviour
 
         // The upgrade price is the gold cost times level times 1.17, rounded up. For example, cost
         // 100 at level 3 gives ceil(351.0) = 351.
-        var gelInt = Mathf.CeilToInt(ShopAddOn.ItemList[isi.ItemID].GoldCost * (LoadAvatar.Get.GetItemLevel(isi.ItemID.ToString()) * 1.17f));
+        var upgradePrice = Mathf.CeilToInt(ShopAddOn.ItemList[isi.ItemID].GoldCost * (LoadAvatar.Get.GetItemLevel(isi.ItemID.ToString()) * 1.17f));
 
         if (ButtonSell != null)
         {
             // The sell price is the upgrade price divided by 2.5, rounded up. For example, 351
             // gives ceil(140.4) = 141.
-            ButtonSell.text = Mathf.CeilToInt(gelInt/2.5f).ToString();
+            ButtonSell.text = Mathf.CeilToInt(upgradePrice/2.5f).ToString();
         }
         
         if (ButtonBuy != null)
@@ -195,7 +195,7 @@ public class ItemStats : MonoBehaviour
         }
         if(ButtonUpgradeGeld != null)
         {
-            ButtonUpgradeGeld.text = gelInt.ToString();
+            ButtonUpgradeGeld.text = upgradePrice.ToString();
         }
         
             

@@ -209,24 +209,24 @@ public partial class LoadAvatar : MonoBehaviour
     /// </summary>
     public int GetItemLevel(string getItemID) //1ID|6I2ID|5I3ID|4I
     {
-        var sub1 = ""; //2ID|5I3ID|4I
-        var sub2 = ""; //5I3ID|4I
-        var sub3 = ""; //5
-        var sub4 = -1;
+        var fromEntry = ""; //2ID|5I3ID|4I
+        var fromLevel = ""; //5I3ID|4I
+        var levelText = ""; //5
+        var level = -1;
         try
         {
             // Matching on "I" + ID + "|" stops ID 2 from matching inside 12. It also means the
             // first entry can only be found if the list starts with "I".
-            sub1 = ItemIDList.Substring(ItemIDList.IndexOf("I" + getItemID + "|"));
-            sub2 = sub1.Substring(sub1.IndexOf("|")+1);
-            sub3 = sub2.Substring(0, sub2.IndexOf("I"));
-            sub4 = int.Parse(sub3);
+            fromEntry = ItemIDList.Substring(ItemIDList.IndexOf("I" + getItemID + "|"));
+            fromLevel = fromEntry.Substring(fromEntry.IndexOf("|")+1);
+            levelText = fromLevel.Substring(0, fromLevel.IndexOf("I"));
+            level = int.Parse(levelText);
         }
         catch
         {
             return 1;
         }
 
-        return sub4;
+        return level;
     }
 }
