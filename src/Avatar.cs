@@ -162,7 +162,7 @@ public class Avatar : Battleobject
     /// </summary>
     public void AddPet( int PetID )
     {
-        GameObject getpet = (GameObject)Instantiate(Resources.Load<GameObject>(ShopAddOn.ItemList[PetID].ResourceName));
+        GameObject getpet = Instantiate(Resources.Load<GameObject>(ShopAddOn.ItemList[PetID].ResourceName));
         // Every pet spawns at the same fixed world position before being told which transform to
         // follow.
         getpet.transform.position = new Vector3(-15, -8, 0);
@@ -176,7 +176,7 @@ public class Avatar : Battleobject
     public void SetStats( LoadAvatar getLoadAvatar, int EP, int Equip_LWeapon = 0, int Equip_RWeapon = 0, 
         int Equip_Armor = 0, int Equip_HeadTop = 0, int Equip_HeadFront=0, int Equip_Shoes=0, int Equip_Back = 0, int Equip_Patreon = 0, string getName="")
     {
-        this.loadAvatar = (LoadAvatar)getLoadAvatar;
+        this.loadAvatar = getLoadAvatar;
         // Registers this avatar as the current one on the manager, so the most recent SetStats
         // call wins.
         TwitchMobileManager.Get.AvatarReal = this;

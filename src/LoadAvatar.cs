@@ -66,12 +66,11 @@ public partial class LoadAvatar : MonoBehaviour
         AvatarName.text = display_name;
 
         LoadSQLData();
-        GameObject OldAvatar = SpawnedAvatar;
         // On the first spawn there is no earlier avatar to remove. On later spawns the old one is
         // destroyed before the new one is built.
         if (!firstRun)
         {
-            Destroy(OldAvatar);
+            Destroy(SpawnedAvatar);
         }
         GameObject amodel = Instantiate(Resources.Load<GameObject>(MainAvatar), Vector3.zero, Quaternion.identity);
 

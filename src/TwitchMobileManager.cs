@@ -63,19 +63,15 @@ public class TwitchMobileManager : MonoBehaviour
     {
         // The code is shown before the name check, so a new one appears even with an empty name.
         // Range is 100000 to 999998 because the modulo excludes max.
-        string RandomCode = SecureRange(100000, 999999).ToString();
-        ifAppCode.text = RandomCode;
+        ifAppCode.text = SecureRange(100000, 999999).ToString();
 
         if (btnName.text != "")
         {
             username = btnName.text.ToLower();
 
-            Guid g = Guid.NewGuid();
-            string GuidString = g.ToString();
-
             // Lowercased name plus a fresh GUID. The code is not part of this message; it only
             // enters the hash in CompleteRequest.
-            RequestLinkID = username + GuidString;
+            RequestLinkID = username + Guid.NewGuid().ToString();
 
             Say("@link@" + RequestLinkID);
 
