@@ -62,15 +62,15 @@ public class Pets : MonoBehaviour
     }
 
     /// <summary>
-    /// The offset swings between about -0.25 and 0.25 at 0.6 per second, a full cycle of about 1.7
-    /// seconds.
+    /// The offset swings between about -fAmplitude and fAmplitude at 0.6 per second; at 0.25 a full
+    /// cycle takes about 1.7 seconds.
     /// </summary>
     public void FlyAmplitude()
     {
         if(AmpDir)
         {
             AmpOffSet = AmpOffSet + 0.6f * Time.deltaTime;
-            if (AmpOffSet > 0.25f)
+            if (AmpOffSet > fAmplitude)
             {
                 AmpDir = !AmpDir;
             }
@@ -78,7 +78,7 @@ public class Pets : MonoBehaviour
         else
         {
             AmpOffSet = AmpOffSet - 0.6f * Time.deltaTime;
-            if (AmpOffSet < -0.25f)
+            if (AmpOffSet < -fAmplitude)
             {
                 AmpDir = !AmpDir;
             }
