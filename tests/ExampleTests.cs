@@ -11,8 +11,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Each job driven through the example's scene by the lines a user types, with a UDP socket
-/// standing in for the relay and a fresh data folder.
+/// Each use of the app driven through the example's scene by the lines a user types, with a UDP
+/// socket standing in for the relay and a fresh data folder.
 /// </summary>
 public class ExampleTests : IDisposable
 {
